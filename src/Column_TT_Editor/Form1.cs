@@ -330,30 +330,30 @@ public class Form1 : Form
 			GradN = num2;
 			double num3 = GoogleN - num2;
 			num = num3 * 60.0;
-			double num4 = num * 60.0 * 10.0;
-			double num5 = (int)num;
+			double num4 = Math.Round(num * 60.0 * 10.0);
+			double num5 = (int)(num4 / 600.0) % 60;
 			MinN = num5;
-			SecN = num4 - num5 * 60.0 * 10.0;
-			GNGrad.Text = num2.ToString("F00");
+			SecN = num4 % 600.0;
+			GNGrad.Text = (num2 + (int)(num4 / 36000.0)).ToString("F00");
 			GNMin.Text = num5.ToString("F00");
 			GNSec.Text = (SecN / 10.0).ToString("F01");
-			GNGrad2.Text = GradN.ToString("F00");
+			GNGrad2.Text = (GradN + (int)(Math.Round(num, 4) / 60.0)).ToString("F00");
 			MinN = num;
-			GNMin2.Text = num.ToString("F04");
+			GNMin2.Text = (Math.Round(num, 4) % 60.0).ToString("F04");
 			double num6 = (int)GoogleE;
 			GradE = num6;
 			num3 = GoogleE - num6;
 			num = num3 * 60.0;
-			num4 = num * 60.0 * 10.0;
-			num5 = (int)num;
+			num4 = Math.Round(num * 60.0 * 10.0);
+			num5 = (int)(num4 / 600.0) % 60;
 			MinE = num5;
-			SecE = num4 - num5 * 60.0 * 10.0;
-			GEGrad.Text = num6.ToString("F00");
+			SecE = num4 % 600.0;
+			GEGrad.Text = (num6 + (int)(num4 / 36000.0)).ToString("F00");
 			GEMin.Text = num5.ToString("F00");
 			GESec.Text = (SecE / 10.0).ToString("F01");
-			GEGrad2.Text = GradE.ToString("F00");
+			GEGrad2.Text = (GradE + (int)(Math.Round(num, 4) / 60.0)).ToString("F00");
 			MinE = num;
-			GEMin2.Text = num.ToString("F04");
+			GEMin2.Text = (Math.Round(num, 4) % 60.0).ToString("F04");
 		}
 		catch (Exception)
 		{

@@ -69,6 +69,10 @@ public class Form1Tests : IDisposable
 		Click("BtnCalcGMS");
 		Assert.Equal(new[] { "50", "46", "6.1", "50", "46.1017" }, Fields("GNGrad", "GNMin", "GNSec", "GNGrad2", "GNMin2"));
 		Assert.Equal(new[] { "8", "7", "30.0", "8", "7.5000" }, Fields("GEGrad", "GEMin", "GESec", "GEGrad2", "GEMin2"));
+		SetFields(("GN", "48.983333"), ("GE", "8.9999999"));
+		Click("BtnCalcGMS");
+		Assert.Equal(new[] { "48", "59", "0.0", "48", "59.0000" }, Fields("GNGrad", "GNMin", "GNSec", "GNGrad2", "GNMin2"));
+		Assert.Equal(new[] { "9", "0", "0.0", "9", "0.0000" }, Fields("GEGrad", "GEMin", "GESec", "GEGrad2", "GEMin2"));
 	}
 
 	[Fact]
