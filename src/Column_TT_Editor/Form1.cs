@@ -82,9 +82,8 @@ public class Form1 : Form
 	public Form1()
 	{
 		InitializeComponent();
-		CultureInfo cI = new CultureInfo("en-US", useUserOverride: false);
-		CI = cI;
-		nfi = cI.NumberFormat;
+		CI = new CultureInfo("en-US", useUserOverride: false);
+		nfi = CI.NumberFormat;
 	}
 
 	[DebuggerNonUserCode]
