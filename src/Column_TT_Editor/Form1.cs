@@ -318,41 +318,34 @@ public class Form1 : Form
 	{
 		try
 		{
-			double num;
 			string text = GN.Text;
 			text = text.Replace(",", ".");
 			GoogleN = Convert.ToDouble(text, nfi);
 			text = GE.Text;
 			text = text.Replace(",", ".");
 			GoogleE = Convert.ToDouble(text, nfi);
-			double num2 = (int)GoogleN;
-			GradN = num2;
-			double num3 = GoogleN - num2;
-			num = num3 * 60.0;
-			double num4 = Math.Round(num * 60.0 * 10.0);
-			double num5 = (int)(num4 / 600.0) % 60;
-			MinN = num5;
-			SecN = num4 % 600.0;
-			GNGrad.Text = (num2 + (int)(num4 / 36000.0)).ToString("F00");
-			GNMin.Text = num5.ToString("F00");
+			GradN = (int)GoogleN;
+			double minutes = (GoogleN - GradN) * 60.0;
+			double tenthsOfSeconds = Math.Round(minutes * 60.0 * 10.0);
+			MinN = (int)(tenthsOfSeconds / 600.0) % 60;
+			SecN = tenthsOfSeconds % 600.0;
+			GNGrad.Text = (GradN + (int)(tenthsOfSeconds / 36000.0)).ToString("F00");
+			GNMin.Text = MinN.ToString("F00");
 			GNSec.Text = (SecN / 10.0).ToString("F01");
-			GNGrad2.Text = (GradN + (int)(Math.Round(num, 4) / 60.0)).ToString("F00");
-			MinN = num;
-			GNMin2.Text = (Math.Round(num, 4) % 60.0).ToString("F04");
-			double num6 = (int)GoogleE;
-			GradE = num6;
-			num3 = GoogleE - num6;
-			num = num3 * 60.0;
-			num4 = Math.Round(num * 60.0 * 10.0);
-			num5 = (int)(num4 / 600.0) % 60;
-			MinE = num5;
-			SecE = num4 % 600.0;
-			GEGrad.Text = (num6 + (int)(num4 / 36000.0)).ToString("F00");
-			GEMin.Text = num5.ToString("F00");
+			GNGrad2.Text = (GradN + (int)(Math.Round(minutes, 4) / 60.0)).ToString("F00");
+			MinN = minutes;
+			GNMin2.Text = (Math.Round(minutes, 4) % 60.0).ToString("F04");
+			GradE = (int)GoogleE;
+			minutes = (GoogleE - GradE) * 60.0;
+			tenthsOfSeconds = Math.Round(minutes * 60.0 * 10.0);
+			MinE = (int)(tenthsOfSeconds / 600.0) % 60;
+			SecE = tenthsOfSeconds % 600.0;
+			GEGrad.Text = (GradE + (int)(tenthsOfSeconds / 36000.0)).ToString("F00");
+			GEMin.Text = MinE.ToString("F00");
 			GESec.Text = (SecE / 10.0).ToString("F01");
-			GEGrad2.Text = (GradE + (int)(Math.Round(num, 4) / 60.0)).ToString("F00");
-			MinE = num;
-			GEMin2.Text = (Math.Round(num, 4) % 60.0).ToString("F04");
+			GEGrad2.Text = (GradE + (int)(Math.Round(minutes, 4) / 60.0)).ToString("F00");
+			MinE = minutes;
+			GEMin2.Text = (Math.Round(minutes, 4) % 60.0).ToString("F04");
 		}
 		catch (Exception)
 		{
