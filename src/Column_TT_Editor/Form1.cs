@@ -368,26 +368,20 @@ public class Form1 : Form
 			text = GNMin.Text;
 			text = text.Replace(",", ".");
 			MinN = Convert.ToDouble(text, nfi);
-			string text2 = GNSec.Text;
-			text2 = text2.Replace(",", ".");
-			double num = (SecN = Convert.ToDouble(text2, nfi));
-			double num2 = GradN;
-			double num3 = MinN * 60.0 + num;
-			num2 = GradN + num3 / 3600.0;
-			GN.Text = num2.ToString("F06");
+			text = GNSec.Text;
+			text = text.Replace(",", ".");
+			SecN = Convert.ToDouble(text, nfi);
+			GN.Text = (GradN + (MinN * 60.0 + SecN) / 3600.0).ToString("F06");
 			text = GEGrad.Text;
 			text = text.Replace(",", ".");
 			GradE = Convert.ToDouble(text, nfi);
 			text = GEMin.Text;
 			text = text.Replace(",", ".");
 			MinE = Convert.ToDouble(text, nfi);
-			string text3 = GESec.Text;
-			text3 = text3.Replace(",", ".");
-			num = (SecE = Convert.ToDouble(text3, nfi));
-			num2 = GradE;
-			num3 = MinE * 60.0 + num;
-			num2 = GradE + num3 / 3600.0;
-			GE.Text = num2.ToString("F06");
+			text = GESec.Text;
+			text = text.Replace(",", ".");
+			SecE = Convert.ToDouble(text, nfi);
+			GE.Text = (GradE + (MinE * 60.0 + SecE) / 3600.0).ToString("F06");
 			BtnCalcGMS_Click(this, null);
 		}
 		catch (Exception)
@@ -406,21 +400,15 @@ public class Form1 : Form
 			GradN = Convert.ToDouble(text, nfi);
 			text = GNMin2.Text;
 			text = text.Replace(",", ".");
-			double num = (MinN = Convert.ToDouble(text, nfi));
-			double num2 = GradN;
-			double num3 = num / 60.0;
-			num2 = GradN + num3;
-			GN.Text = num2.ToString("F06");
+			MinN = Convert.ToDouble(text, nfi);
+			GN.Text = (GradN + MinN / 60.0).ToString("F06");
 			text = GEGrad2.Text;
 			text = text.Replace(",", ".");
 			GradE = Convert.ToDouble(text, nfi);
 			text = GEMin2.Text;
 			text = text.Replace(",", ".");
-			num = (MinE = Convert.ToDouble(text, nfi));
-			num2 = GradE;
-			num3 = num / 60.0;
-			num2 = GradE + num3;
-			GE.Text = num2.ToString("F06");
+			MinE = Convert.ToDouble(text, nfi);
+			GE.Text = (GradE + MinE / 60.0).ToString("F06");
 			BtnCalcGMS_Click(this, null);
 		}
 		catch (Exception)
